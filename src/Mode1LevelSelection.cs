@@ -699,6 +699,22 @@ public class Mode1LevelSelection : MonoBehaviour {
 		}
 	}
 	
+	/// <summary>
+	/// Closeit and ShareClose close the popup that holds their button; Sharebtn shares the game.
+	/// </summary>
+	void RateitAction()
+	{
+		GameObject.Find("Closeit").transform.parent.gameObject.SetActive(false);
+	}
+	void ShareCloseAction()
+	{
+		GameObject.Find("ShareClose").transform.parent.gameObject.SetActive(false);
+	}
+	void ShareBtnAction()
+	{
+		AdManager.instance.FacebookShare(0);
+	}
+	
 	void NewweaponReqAction()
 	{
 		ToWhichStatePlayerMovedFrmLvlSel="CameToGunChngFromLevelsel";
