@@ -26,6 +26,7 @@ namespace UnityEngine
 		internal static readonly List<Object> destroyQueue = new List<Object>();
 		static string sceneToLoad;
 		public const float FrameTime = 1 / 30f;
+		const float Epsilon = 1e-4f;
 
 		/// <summary>What each scene holds: loading the scene runs its builder.</summary>
 		public static readonly Dictionary<string, Action> Scenes = new Dictionary<string, Action>();
@@ -118,7 +119,7 @@ namespace UnityEngine
 				Call(s, "Start");
 			}
 			foreach (var s in scripts.Where(s => s.started && s.isActiveAndEnabled)) Call(s, "Update");
-			foreach (var c in invokes.Where(c => c.due <= Time.time).OrderBy(c => c.due).ToList())
+			foreach (var c in invokes.Where(c => c.due <= Time.time + Epsilon).OrderBy(c => c.due).ToList())
 			{
 				if (c.repeat < 0 || c.target.destroyed) invokes.Remove(c);
 				else c.due += c.repeat;
@@ -159,7 +160,7 @@ namespace UnityEngine
 		/// <summary>Runs frames until the clock has moved on by the given seconds.</summary>
 		public static void Wait(float seconds)
 		{
-			float end = Time.time + seconds - FrameTime / 2;
+			float end = Time.time + seconds - Epsilon;
 			do Frame(); while (Time.time < end);
 		}
 
