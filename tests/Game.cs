@@ -34,7 +34,7 @@ static class Game
 			var array = Array.CreateInstance(item, 16);
 			for (int i = 0; i < 16; i++)
 			{
-				var g = new GameObject(f.Name + i);
+				var g = new GameObject(f.Name + "[" + i + "]");
 				array.SetValue(item == typeof(GameObject) ? g : (object)g.AddComponent(item), i);
 			}
 			f.SetValue(script, array);
