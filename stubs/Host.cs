@@ -87,19 +87,18 @@ namespace UnityEngine
 		internal static void Schedule(MonoBehaviour target, string method, float time, float repeat) =>
 			invokes.Add(new Invocation { target = target, method = method, due = Time.time + time, repeat = repeat });
 
-		static void Send(Component target, string method)
+		// Calls a method by name, as Unity does; a missing one is logged for Invoke and skipped
+		// for the life-cycle messages.
+		static void Send(Component target, string method, bool logMissing = true)
 		{
 			MethodInfo m = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, System.Type.EmptyTypes, null);
-			if (m == null) Debug.Log("Trying to Invoke method: " + target.GetType().Name + "." + method + " couldn't be called.");
-			else
-				try { m.Invoke(target, null); }
-				catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
-		}
-
-		static void Call(Component target, string method)
-		{
-			if (target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, System.Type.EmptyTypes, null) != null)
-				Send(target, method);
+			if (m == null)
+			{
+				if (logMissing) Debug.Log("Trying to Invoke method: " + target.GetType().Name + "." + method + " couldn't be called.");
+				return;
+			}
+			try { m.Invoke(target, null); }
+			catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
 		}
 
 		/// <summary>Runs one frame with the input set for it.</summary>
@@ -111,21 +110,21 @@ namespace UnityEngine
 			foreach (var s in scripts.Where(s => !s.awoken && s.gameObject.activeInHierarchy && !s.destroyed))
 			{
 				s.awoken = true;
-				Call(s, "Awake");
+				Send(s, "Awake", false);
 			}
 			foreach (var s in scripts.Where(s => !s.started && s.isActiveAndEnabled))
 			{
 				s.started = true;
-				Call(s, "Start");
+				Send(s, "Start", false);
 			}
-			foreach (var s in scripts.Where(s => s.started && s.isActiveAndEnabled)) Call(s, "Update");
+			foreach (var s in scripts.Where(s => s.started && s.isActiveAndEnabled)) Send(s, "Update", false);
 			foreach (var c in invokes.Where(c => c.due <= Time.time + Epsilon).OrderBy(c => c.due).ToList())
 			{
 				if (c.repeat < 0 || c.target.destroyed) invokes.Remove(c);
 				else c.due += c.repeat;
 				if (!c.target.destroyed) Send(c.target, c.method);
 			}
-			foreach (var s in scripts.Where(s => s.started && s.isActiveAndEnabled)) Call(s, "OnGUI");
+			foreach (var s in scripts.Where(s => s.started && s.isActiveAndEnabled)) Send(s, "OnGUI", false);
 			foreach (var o in destroyQueue.ToList()) DestroyNow(o);
 			destroyQueue.Clear();
 			if (sceneToLoad != null)
