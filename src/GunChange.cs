@@ -390,7 +390,7 @@ public class GunChange : MonoBehaviour
         }
         //          -------------
 
-        if (Badgebg.GetScreenRect().Contains(Input.mousePosition) == true && Input.GetMouseButtonDown(0) == true && BlackBg.enabled == false)
+        if (Badgebg.GetScreenRect().Contains(Input.mousePosition) == true && Input.GetMouseButtonDown(0) == true && BlackBgObj.gameObject.activeInHierarchy == false)
         {
             PlayerPrefs.SetString("FromGunChng", "MovedToBadgeStoreFrmMode1LevelSel");
             Application.LoadLevel("StoreBadge");

@@ -1577,7 +1577,7 @@ public class GunUpgrade : MonoBehaviour {
 			if(PlayerPrefs.GetInt("NoOfTimesGun5Upgrades") == 2 && TempBool && PlayerPrefs.GetInt("TotalScore") >= 7000)
 			{
 				
-				PlayerPrefs.SetInt("TotalScore", PlayerPrefs.GetInt("TotalScore") - 11400);
+				PlayerPrefs.SetInt("TotalScore", PlayerPrefs.GetInt("TotalScore") - 7000);
 				Instantiate(Resources.Load("CFX4 Firework B (Orange)"), InstPos1.transform.position, InstPos1.transform.rotation);
 				Debug.Log("Gun5UpgradedSecondTime");
 				

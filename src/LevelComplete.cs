@@ -325,14 +325,14 @@ public class LevelComplete : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Chooses the next scene from the saved progress, in this order of checks: fewer than 15 Mode1
+	/// Chooses the next scene from the saved progress, in this order of checks: 15 or fewer Mode1
 	/// levels, then exactly 16 Mode1 levels with no Mode2 level finished, then any Mode2 level
 	/// finished. Bonus targets are written to LoadingNew1.LevelToLoad before the "Loading 1" scene
 	/// is requested.
 	/// </summary>
 	public void NextBtnAction(){
 		Debug.Log (PlayerPrefs.GetInt ("NoOfLevelsFinishedInMode1") + " :: " + PlayerPrefs.GetInt ("BonusLevel"));
-		if (PlayerPrefs.GetInt ("NoOfLevelsFinishedInMode1") < 15) {
+		if (PlayerPrefs.GetInt ("NoOfLevelsFinishedInMode1") <= 15) {
 			Debug.Log ("IntroLevel Is not Done");
 			Application.LoadLevel ("Mode1LevelSelection");
 		}

@@ -284,6 +284,7 @@ public class Mode1LevelSelection : MonoBehaviour {
 	void GetMoreEnergyAction()
 	{
 		PlayerPrefs.SetString("FromMode1LevelSel","MovedToEnergyStoreFrmMode1LevelSel");
+		MakeDelay();
 		Application.LoadLevel("EnergyStore");
 	}
 	void UnlockLevelsAction()

@@ -104,6 +104,10 @@ public class GunTests
 		Assert.Equal("GunUpgrade", Application.loadedLevelName);
 
 		shop = Shop("Gun1Buyed", 1);
+		Game.Tap(shop.Badgebg);
+		Assert.Equal("StoreBadge", Application.loadedLevelName);
+
+		shop = Shop("Gun1Buyed", 1);
 		Game.Tap(Game.Button("BackBtn", 5, 0));
 		Host.Wait(0.5f);
 		Assert.Equal("Mode1LevelSelection", Application.loadedLevelName);
@@ -159,6 +163,13 @@ public class GunTests
 			Assert.Equal(step + 1, PlayerPrefs.GetInt("NoOfTimesGun2Upgrades"));
 			Assert.Equal(0, PlayerPrefs.GetInt("TotalScore"));
 		}
+
+		Upgrades("SelectedGunNumeberIs", 5, "Gun5Buyed", 1, "NoOfTimesGun5Upgrades", 2, "TotalScore", 8000);
+		Host.Frame();
+		Game.Tap(GameObject.Find("PurchaseBtnUpg"));
+		Host.Wait(0.5f);
+		Assert.Equal(3, PlayerPrefs.GetInt("NoOfTimesGun5Upgrades"));
+		Assert.Equal(1000, PlayerPrefs.GetInt("TotalScore"));
 
 		Upgrades("SelectedGunNumeberIs", 1, "Gun1Buyed", 1, "NoOfTimesGun1Upgrades", 3, "CurrentlyPlayingWaterZone", 1);
 		Host.Frame();

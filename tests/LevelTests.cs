@@ -158,6 +158,12 @@ public class LevelTests
 		Host.Wait(0.6f);
 		Assert.Equal("BonusLevelSnowMode", Application.loadedLevelName);
 
+		Complete("NoOfLevelsFinishedInMode1", 15);
+		Host.Frame();
+		Host.Key(KeyCode.Escape);
+		Host.Wait(0.6f);
+		Assert.Equal("Mode1LevelSelection", Application.loadedLevelName);
+
 		Complete("NoOfLevelsFinishedInMode1", 15, "NoOfLevelsFinishedInMode2", 2);
 		Host.Frame();
 		Host.Key(KeyCode.Escape);

@@ -9,6 +9,11 @@ public class SelectionTests
 	{
 		Game.Fresh();
 		Game.Prefs("CurrentlyPlayingMode1", 1, "NoOfLevelsFinishedInMode1", finished, "TotalBadges", 3, "FirstTimeCameToLevelSelection", 1);
+		return Mode1Scene();
+	}
+
+	static Mode1LevelSelection Mode1Scene()
+	{
 		var screen = Game.Screen<Mode1LevelSelection>();
 		screen.BalckBgTex.transform.parent = screen.Blackbg.transform;
 		foreach (var t in new[] { screen.EnergyClose, screen.EnergyPurchase, screen.EnergyVideo, screen.EnergyFrame, screen.BlackBg })
@@ -80,6 +85,12 @@ public class SelectionTests
 		Host.Wait(0.1f);
 		Assert.Equal("EnergyStore", Application.loadedLevelName);
 		Assert.Equal("MovedToEnergyStoreFrmMode1LevelSel", PlayerPrefs.GetString("FromMode1LevelSel"));
+
+		Mode1Scene();
+		var mission = Game.Button("Level2ImgRegion0", 0, 0);
+		Host.Frame();
+		Game.Tap(mission);
+		Assert.Equal("GunChange", Application.loadedLevelName);
 	}
 
 	[Fact]
