@@ -1,7 +1,7 @@
 /*
  * Runs the upright zoom slider, hSliderRam's vertical twin. The thumb is dragged along the
  * background's height, and its viewport y position is mapped linearly onto minLimit to maxLimit
- * as outputValue.
+ * as outputValue. While the thumb is held, the scene's TouchController ignores the drag.
  */
 using UnityEngine;
 
@@ -23,7 +23,10 @@ public class vSliderRam : MonoBehaviour {
 
 	bool canMove;
 
+	TouchController aim;
+
 	void Start () {
+		aim = FindObjectOfType<TouchController>();
 		SliderBG.pixelInset = new Rect(0,0,(Screen.width*65)/1280,(Screen.height*256)/800);
 		SliderThumb.pixelInset = new Rect(0,0,(Screen.width*88)/1280,(Screen.height*23)/800);
 
@@ -42,6 +45,11 @@ public class vSliderRam : MonoBehaviour {
 		if(Input.GetMouseButtonUp(0))
 		{
 			canMove = false;
+		}
+
+		if(aim)
+		{
+			aim.ZoomSlidebgClicking = canMove;
 		}
 
 		if(canMove)

@@ -38,6 +38,9 @@ namespace UnityEngine
 
 		public static void DestroyImmediate(Object o) => Host.DestroyNow(o);
 
+		public static T FindObjectOfType<T>() where T : Object =>
+			Host.Live().Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<T>().FirstOrDefault();
+
 		public static void DontDestroyOnLoad(Object o) => ((o as Component)?.gameObject ?? (GameObject)o).transform.root.gameObject.persistent = true;
 	}
 

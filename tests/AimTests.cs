@@ -91,9 +91,19 @@ public class AimTests
 	}
 
 	[Fact]
-	public void DragMovesTheAimAndTheCameraLooksAtIt()
+	public void DragMovesTheAimExceptOnTheZoomSliderAndTheCameraLooksAtIt()
 	{
 		var aim = Aim(40);
+		var slider = GameObject.Find("SliderObj").GetComponent<vSliderRam>();
+		slider.maxLimit = 60;
+		Vector3 at = aim.mainAim.transform.position;
+		Vector2 thumb = slider.SliderThumb.GetScreenRect().center;
+		Host.Press(thumb);
+		for (int i = 1; i <= 10; i++) Host.Drag(thumb + new Vector2(20 * i, 15 * i));
+		Host.Release(thumb + new Vector2(200, 150));
+		Assert.True(slider.outputValue > 40);
+		Assert.Equal(at, aim.mainAim.transform.position);
+
 		float moved = Drag(aim, 20);
 		Assert.True(moved > 0);
 		Vector3 toAim = (aim.mainAim.transform.position - Camera.main.transform.position).normalized;
