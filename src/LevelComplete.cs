@@ -192,8 +192,8 @@ public class LevelComplete : MonoBehaviour {
 			PlayerPrefs.SetInt ("CurrentlyPlayingLifeSaver",3);
 		}
 		if (PlayerPrefs.GetInt ("NoOfLevelsFinishedInFrozenMode2") == 10) {
-			PlayerPrefs.SetInt ("CurrentlyPlayingKillorGetKilled",2);
-			PlayerPrefs.SetInt("NoOfLevelsFinishedInFrozenMode2",2);
+			PlayerPrefs.SetInt ("CurrentlyPlayingFrozenMode2",2);
+			PlayerPrefs.SetInt ("CurrentlyPlayingAngryWolfs",3);
 			PlayerPrefs.SetInt ("CurrentlyPlayingKillorGetKilled",3);
 		}
 

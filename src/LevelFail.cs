@@ -124,9 +124,9 @@ public class LevelFail : MonoBehaviour {
 		if(PlayerPrefs.GetInt("NoOfLevelsFinishedInFrozenMode2") == 10)
 		{
 			
-			PlayerPrefs.SetInt("CurrentlyPlayingKillorGetKilled", 2);
+			PlayerPrefs.SetInt("CurrentlyPlayingFrozenMode2", 2);//Locking Frozen mode2
 			
-			PlayerPrefs.SetInt("NoOfLevelsFinishedInFrozenMode2", 2);
+			PlayerPrefs.SetInt("CurrentlyPlayingAngryWolfs", 3);//Locking Angry Wolfs
 			
 			PlayerPrefs.SetInt("CurrentlyPlayingKillorGetKilled", 3);//Locking Kill or Get Killed
 			

@@ -187,8 +187,8 @@ public class LevelSelection : MonoBehaviour
         if (PlayerPrefs.GetInt("NoOfLevelsFinishedInFrozenMode2") == 10)
         {
             
-            PlayerPrefs.SetInt("CurrentlyPlayingKillorGetKilled", 2);
-            PlayerPrefs.SetInt("NoOfLevelsFinishedInFrozenMode2", 2);
+            PlayerPrefs.SetInt("CurrentlyPlayingFrozenMode2", 2);
+            PlayerPrefs.SetInt("CurrentlyPlayingAngryWolfs", 3);
             PlayerPrefs.SetInt("CurrentlyPlayingKillorGetKilled", 3);
         }
         LevelUpObject.gameObject.SetActive(false);
@@ -1340,8 +1340,8 @@ public class LevelSelection : MonoBehaviour
                 if (PlayerPrefs.GetInt("NoOfLevelsFinishedInFrozenMode2") == 10)
                 {
 
-                    PlayerPrefs.SetInt("CurrentlyPlayingKillorGetKilled", 2);
-                    PlayerPrefs.SetInt("NoOfLevelsFinishedInFrozenMode2", 2);
+                    PlayerPrefs.SetInt("CurrentlyPlayingFrozenMode2", 2);
+                    PlayerPrefs.SetInt("CurrentlyPlayingAngryWolfs", 3);
                     PlayerPrefs.SetInt("CurrentlyPlayingKillorGetKilled", 3);
                 }
             }
@@ -1419,8 +1419,8 @@ public class LevelSelection : MonoBehaviour
                 if (PlayerPrefs.GetInt("NoOfLevelsFinishedInFrozenMode2") == 10)
                 {
                     
-                    PlayerPrefs.SetInt("CurrentlyPlayingKillorGetKilled", 2);
-                    PlayerPrefs.SetInt("NoOfLevelsFinishedInFrozenMode2", 2);
+                    PlayerPrefs.SetInt("CurrentlyPlayingFrozenMode2", 2);
+                    PlayerPrefs.SetInt("CurrentlyPlayingAngryWolfs", 3);
                     PlayerPrefs.SetInt("CurrentlyPlayingKillorGetKilled", 3);
                 }
                 Debug.Log("go back to the region");

@@ -152,6 +152,16 @@ public class LevelTests
 		Assert.Equal("BonusLevel", LoadingNew1.LevelToLoad);
 		Assert.Equal("BonusLevel", Application.loadedLevelName);
 
+		Complete("NoOfLevelsFinishedInMode1", 16, "NoOfLevelsFinishedInMode2", 7, "NoOfLevelsFinishedInFrozenMode2", 10, "NoOfTimesBonusLevelPlayed", 9);
+		Host.Frame();
+		Assert.Equal(10, PlayerPrefs.GetInt("NoOfLevelsFinishedInFrozenMode2"));
+		Assert.Equal(2, PlayerPrefs.GetInt("CurrentlyPlayingFrozenMode2"));
+		Assert.Equal(3, PlayerPrefs.GetInt("CurrentlyPlayingAngryWolfs"));
+		Assert.Equal(1, PlayerPrefs.GetInt("BonusLevel"));
+		Host.Key(KeyCode.Escape);
+		Host.Wait(0.6f);
+		Assert.Equal("BonusLevel", Application.loadedLevelName);
+
 		Complete("NoOfLevelsFinishedInMode1", 16);
 		Host.Frame();
 		Host.Key(KeyCode.Escape);
@@ -187,6 +197,14 @@ public class LevelTests
 		Game.Tap(GameObject.Find("NextBtn"));
 		Host.Wait(0.5f);
 		Assert.Equal("Mode1LevelSelection", Application.loadedLevelName);
+
+		Game.Fresh();
+		Game.Prefs("NoOfLevelsFinishedInFrozenMode2", 10);
+		Game.Screen<LevelFail>();
+		Host.Frame();
+		Assert.Equal(10, PlayerPrefs.GetInt("NoOfLevelsFinishedInFrozenMode2"));
+		Assert.Equal(2, PlayerPrefs.GetInt("CurrentlyPlayingFrozenMode2"));
+		Assert.Equal(3, PlayerPrefs.GetInt("CurrentlyPlayingAngryWolfs"));
 	}
 
 	static readonly Type[] Loaders =

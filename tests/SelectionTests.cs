@@ -174,7 +174,7 @@ public class SelectionTests
 	public void LevelSelectionUnlocksModesAtTheirThresholdsAndHoldsBackALockedMission()
 	{
 		Game.Fresh();
-		Game.Prefs("NoOfLevelsFinishedInMode2", 7, "NoOfLevelsFinishedInWaterZone", 10);
+		Game.Prefs("NoOfLevelsFinishedInMode2", 7, "NoOfLevelsFinishedInWaterZone", 10, "NoOfLevelsFinishedInFrozenMode2", 10);
 		Game.Screen<LevelSelection>();
 		Host.Frame();
 		Assert.Equal(3, PlayerPrefs.GetInt("CurrentlyPlayingJeepMode"));
@@ -182,6 +182,14 @@ public class SelectionTests
 		Assert.Equal(3, PlayerPrefs.GetInt("CurrentlyPlayingMode1"));
 		Assert.Equal(1, PlayerPrefs.GetInt("CurrentlyPlayingFrozenZone"));
 		Assert.Equal(2, PlayerPrefs.GetInt("CurrentlyPlayingWaterZone"));
+		Assert.Equal(2, PlayerPrefs.GetInt("CurrentlyPlayingFrozenMode2"));
+		Assert.Equal(3, PlayerPrefs.GetInt("CurrentlyPlayingAngryWolfs"));
+		LevelSelection.PlayerAtWhichState = "SelectLevel";
+		Host.Key(KeyCode.Escape);
+		Assert.Equal(10, PlayerPrefs.GetInt("NoOfLevelsFinishedInFrozenMode2"));
+		Host.Key(KeyCode.Escape);
+		Assert.Equal("SelectRegion", Application.loadedLevelName);
+		Assert.Equal(10, PlayerPrefs.GetInt("NoOfLevelsFinishedInFrozenMode2"));
 
 		var screen = Regions();
 		var next = Game.Button("NextBtn", 3, -3);
