@@ -564,9 +564,9 @@ public class Mode1LevelSelection : MonoBehaviour {
 					// Names are one-based and the saved index is zero-based, so Level3ImgRegion0
 					// stores 2.
 					PlayerPrefs.SetInt("SelectedLevelNo",i-1);
-					// Missions more than one past the finished count open the offer at once; with
-					// 2 finished, Level4 gives 4 > 3.
-					if(i>PlayerPrefs.GetInt("NoOfLevelsFinishedInMode1")+1)
+					// With nothing finished, missions past the first open the offer at once; once
+					// some are finished, NextBtnAction below makes the offer instead.
+					if(i>PlayerPrefs.GetInt("NoOfLevelsFinishedInMode1")+1 && PlayerPrefs.GetInt("NoOfLevelsFinishedInMode1")==0)
 					{
 						Debug.Log("open store");
 						AdManager.instance.BuyItem(2, true);

@@ -55,6 +55,7 @@ namespace UnityEngine
 			Advertisements.Advertisement.shown.Clear();
 			Facebook.Unity.FB.shared.Clear();
 			Store.AppStore.paid = false;
+			Store.AppStore.requests.Clear();
 		}
 
 		internal static IEnumerable<GameObject> Live() => objects.Where(g => !g.destroyed).ToList();

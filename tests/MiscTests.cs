@@ -197,6 +197,7 @@ public class MiscTests
 		Host.Frame();
 		Game.Tap(locked);
 		Assert.Equal(14, PlayerPrefs.GetInt("NoOfLevelsFinishedInMode1"));
+		Game.Tap(locked);
 		Assert.Equal("GunChange", Application.loadedLevelName);
 
 		bool? paid = null;

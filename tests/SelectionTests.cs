@@ -54,6 +54,14 @@ public class SelectionTests
 		Assert.Equal("", Application.loadedLevelName);
 		Assert.Equal(4, PlayerPrefs.GetInt("SelectedLevelNo"));
 		Assert.Equal(2, PlayerPrefs.GetInt("NoOfLevelsFinishedInMode1"));
+		Assert.Equal("unlockallmissions", Assert.Single(Store.AppStore.requests));
+
+		Mode1(0);
+		var third = Game.Button("Level3ImgRegion0", 0, 0);
+		Host.Frame();
+		Game.Tap(third);
+		Assert.Equal("", Application.loadedLevelName);
+		Assert.Equal("unlockallmissions", Assert.Single(Store.AppStore.requests));
 	}
 
 	[Fact]
