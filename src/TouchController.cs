@@ -182,7 +182,7 @@ public class TouchController : MonoBehaviour {
 		if(Input.touchCount > 0)
 		{
 			for (int i = 0; i < Input.touchCount; i++) {
-				Touch touch = Input.GetTouch(0);
+				Touch touch = Input.GetTouch(i);
 				if (touch.phase == TouchPhase.Began)
 				{
 					scroller = true;

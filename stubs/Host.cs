@@ -229,6 +229,9 @@ namespace UnityEngine
 			held = !up;
 		}
 
+		/// <summary>A further finger beside the one that Set gave, for one frame.</summary>
+		internal static void AddTouch(TouchPhase phase, Vector2 point) => touchList.Add(new Touch { phase = phase, position = point });
+
 		internal static void EndFrame()
 		{
 			keys.Clear();

@@ -109,6 +109,17 @@ public class AimTests
 		Vector3 toAim = (aim.mainAim.transform.position - Camera.main.transform.position).normalized;
 		Assert.True(Vector3.Dot(Camera.main.transform.forward, toAim) > 0.9999f);
 		Assert.True(Drag(aim, -20) < 0);
+
+		Vector2 resting = new Vector2(100, 100);
+		float from = aim.mainAim.transform.position.x;
+		Host.Press(resting);
+		for (int i = 0; i <= 10; i++)
+		{
+			Input.Set(TouchPhase.Stationary, resting);
+			Input.AddTouch(i == 0 ? TouchPhase.Began : TouchPhase.Moved, new Vector2(640 + 20 * i, 400));
+			Host.Frame();
+		}
+		Assert.True(aim.mainAim.transform.position.x > from);
 	}
 
 	[Fact]
