@@ -19,6 +19,7 @@ public class SpriteInst1 : MonoBehaviour
 			Rect SpriteRect = new Rect(0f,0f,thumbmail.width,thumbmail.height);
 			
 			Sprite m_Sprite = Sprite.Create(thumbmail,SpriteRect,new Vector2(0f,0f),1f);
+			Destroy(m_Sprite);
 			
 			// Covers the whole texture, with the pivot at the centre and 100 pixels per world
 			// unit; for example, a 512x512 texture becomes 5.12 units square.
@@ -36,7 +37,10 @@ public class SpriteInst1 : MonoBehaviour
 			Rect SpriteRect = new Rect(0f,0f,thumbmail.width,thumbmail.height);
 			
 			Sprite m_Sprite = Sprite.Create(thumbmail,SpriteRect,new Vector2(0f,0f),1f);
+			Destroy(m_Sprite);
 			
+			// The sprite built on the frame before is destroyed as this one replaces it.
+			Destroy(SpriteObj.sprite);
 			SpriteObj.sprite = Sprite.Create(thumbmail,SpriteRect,new Vector2(0.5f,0.5f),100f);
 		}
 

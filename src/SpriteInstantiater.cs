@@ -32,6 +32,7 @@ public class SpriteInstantiater : MonoBehaviour
 				Rect SpriteRect = new Rect(0f,0f,thumbmail.width,thumbmail.height);
 				
 				Sprite m_Sprite = Sprite.Create(thumbmail,SpriteRect,new Vector2(0f,0f),1f);
+				Destroy(m_Sprite);
 
 				SpriteObj.sprite = Sprite.Create(thumbmail,SpriteRect,new Vector2(0.5f,0.5f),100f);
 			}
@@ -59,6 +60,7 @@ public class SpriteInstantiater : MonoBehaviour
 			{
 				TempBool1 = false;
 				TempBool = false;
+				CancelInvoke("MakeTempBool1True");
 			}
 			
 			// Rebuilds only until MakeTempBool1True fires, so the sprite follows the texture
@@ -70,7 +72,9 @@ public class SpriteInstantiater : MonoBehaviour
 				Rect SpriteRect = new Rect(0f,0f,thumbmail.width,thumbmail.height);
 				
 				Sprite m_Sprite = Sprite.Create(thumbmail,SpriteRect,new Vector2(0f,0f),1f);
+				Destroy(m_Sprite);
 				
+				Destroy(SpriteObj.sprite);
 				SpriteObj.sprite = Sprite.Create(thumbmail,SpriteRect,new Vector2(0.5f,0.5f),100f);
 			}
 		}

@@ -83,6 +83,10 @@ public class MiscTests
 		inst.SpriteObj = new GameObject("Sprite").AddComponent<SpriteRenderer>();
 		Host.Frame();
 		Assert.Equal(5.12f, inst.SpriteObj.sprite.bounds.size.x, 3);
+		var shown = inst.SpriteObj.sprite;
+		Host.Frame();
+		Assert.False(shown);
+		Assert.True(inst.SpriteObj.sprite);
 
 		Game.Fresh();
 		Application.LoadLevel("EditPhotoScene");
