@@ -2472,6 +2472,11 @@ public class LevelSelection : MonoBehaviour
     }
     void NextBtnAction()
     {
+        if (CurrentCount == 1 && PlayerPrefs.GetInt("SelectedLevelNo") <= PlayerPrefs.GetInt("NoOfLevelsFinishedInMode1"))
+        {
+            Debug.Log("CanMoveTo the Next Scene");
+            Application.LoadLevel("GunSelection");
+        }
         if (CurrentCount == 2 && PlayerPrefs.GetInt("SelectedLevelNo") <= PlayerPrefs.GetInt("NoOfLevelsFinishedInMode2"))
         {
             Debug.Log("CanMoveTo the Next Scene");

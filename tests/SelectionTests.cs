@@ -176,6 +176,17 @@ public class SelectionTests
 		Host.Wait(0.5f);
 		Assert.Equal("GunSelection", Application.loadedLevelName);
 		Assert.Equal("CameToGunSelFromLevelsel", LevelSelection.ToWhichStatePlayerMovedFromLevelSel);
+
+		Game.Fresh();
+		Game.Prefs("CurrentlyPlayingMode1", 1, "FirstTimeCameToLevelSelection", 1);
+		screen = Game.Screen<LevelSelection>();
+		next = Game.Button("NextBtn", 3, -3);
+		Host.Frame();
+		Game.Tap(Game.Button("Level1ImgRegion0", -3, 0));
+		Assert.True(screen.NEXTBtn.activeSelf);
+		Game.Tap(next);
+		Host.Wait(0.5f);
+		Assert.Equal("GunSelection", Application.loadedLevelName);
 	}
 
 	[Fact]
