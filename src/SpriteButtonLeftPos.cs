@@ -10,9 +10,10 @@ public class SpriteButtonLeftPos : MonoBehaviour
 	public float ValueToMove;
 	void Start()
 	{
-		Offset = Screen.width * 0.01f;
-		// orthographicSize*width/height is half the visible world width. With size 5 at 1280x800
-		// that is 8; Offset 12.8 and ValueToMove 0.5 give x = -(8 - 6.4) = -1.6.
+		Offset = Camera.main.orthographicSize * Screen.width/Screen.height * 0.02f;
+		// orthographicSize*width/height is half the visible world width, so Offset is a hundredth
+		// of the whole width in world units. With size 5 at 1280x800 that is 8 and 0.16, and
+		// ValueToMove 10 gives x = -(8 - 1.6) = -6.4 at any resolution of that shape.
 		transform.position = new Vector3(-(Camera.main.orthographicSize * Screen.width/Screen.height - (Offset * ValueToMove)),transform.position.y,transform.position.z);
 	}
 	void Update()

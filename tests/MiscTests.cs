@@ -42,7 +42,7 @@ public class MiscTests
 	{
 		Game.Fresh();
 		var left = new GameObject("Left").AddComponent<SpriteButtonLeftPos>();
-		left.ValueToMove = 0.5f;
+		left.ValueToMove = 10;
 		var right = new GameObject("Right").AddComponent<SpriteButtonLeftPos1>();
 		right.ValueToMovel = 1;
 		var sprite = Sprite.Create(new Texture2D(1024, 768), new Rect(0, 0, 1024, 768), new Vector2(0.5f, 0.5f), 100);
@@ -53,7 +53,7 @@ public class MiscTests
 		hidden.sprite = sprite;
 		hidden.enabled = false;
 		Host.Frame();
-		Assert.Equal(-1.6f, left.transform.position.x, 3);
+		Assert.Equal(-6.4f, left.transform.position.x, 3);
 		Assert.Equal(7, right.transform.position.x, 3);
 		Assert.Equal(1.5625f, fill.transform.localScale.x, 3);
 		Assert.Equal(10 / 7.68f, fill.transform.localScale.y, 3);
@@ -63,6 +63,12 @@ public class MiscTests
 		fill.transform.localScale = Vector3.one;
 		Host.Frame();
 		Assert.Equal(1, fill.transform.localScale.x);
+
+		Screen.SetResolution(2560, 1600, true);
+		var wide = new GameObject("Wide").AddComponent<SpriteButtonLeftPos>();
+		wide.ValueToMove = 10;
+		Host.Frame();
+		Assert.Equal(-6.4f, wide.transform.position.x, 3);
 	}
 
 	static GameObject Picture(int size)
