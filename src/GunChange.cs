@@ -659,6 +659,7 @@ public class GunChange : MonoBehaviour
         {
             PurchasBtn.gameObject.SetActive(false);
             CashBg.gameObject.SetActive(false);
+            GunPriceBg.gameObject.SetActive(false);
             UpgradeBtn.gameObject.SetActive(true);
         }
         else if (CurrentGunCount == 4 && PlayerPrefs.GetInt("Gun4Buyed") == 0)
@@ -666,7 +667,6 @@ public class GunChange : MonoBehaviour
             PurchasBtn.gameObject.SetActive(true);
             CashBg.gameObject.SetActive(true);
             GunPriceBg.gameObject.SetActive(true);
-            GunPriceBg.gameObject.SetActive(false);
             UpgradeBtn.gameObject.SetActive(false);
         }
         if (CurrentGunCount == 5 && PlayerPrefs.GetInt("Gun5Buyed") == 1)

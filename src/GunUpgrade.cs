@@ -1208,7 +1208,7 @@ public class GunUpgrade : MonoBehaviour {
 			{
 			
 
-				PlayerPrefs.SetInt("TotalScore", PlayerPrefs.GetInt("TotalScore") - 2400);
+				PlayerPrefs.SetInt("TotalScore", PlayerPrefs.GetInt("TotalScore") - 2500);
 				Instantiate(Resources.Load("CFX4 Firework B (Orange)"), InstPos1.transform.position, InstPos1.transform.rotation);
 				Debug.Log("Gun1UpgradedSecondTime");
 				
