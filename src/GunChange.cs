@@ -454,9 +454,9 @@ public class GunChange : MonoBehaviour
         if (Input.GetMouseButtonUp(0))
         {
             Debug.Log("dgjldjg");
-            Ray geoEarthRay = Camera.main.ScreenPointToRay(Input.mousePosition);
-            Debug.DrawRay(geoEarthRay.origin, geoEarthRay.direction * 10, Color.red);
-            RaycastHit2D hit = Physics2D.Raycast(geoEarthRay.origin, geoEarthRay.direction);
+            Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+            Debug.DrawRay(ray.origin, ray.direction * 10, Color.red);
+            RaycastHit2D hit = Physics2D.Raycast(ray.origin, ray.direction);
 
            
             for (int k = 0; k < GunBtn.Length; k++)
@@ -731,9 +731,9 @@ public class GunChange : MonoBehaviour
         //touch
         if (Input.GetMouseButtonUp(0)&& AdManager.PopOpened == false)
         {
-            Ray geoEarthRay = Camera.main.ScreenPointToRay(Input.mousePosition);
-            Debug.DrawRay(geoEarthRay.origin, geoEarthRay.direction * 10, Color.red);
-            RaycastHit2D hit = Physics2D.Raycast(geoEarthRay.origin, geoEarthRay.direction);
+            Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+            Debug.DrawRay(ray.origin, ray.direction * 10, Color.red);
+            RaycastHit2D hit = Physics2D.Raycast(ray.origin, ray.direction);
             if (hit &&hit.collider.gameObject.name == "unlockGunsBtn"&&hit.collider.gameObject.activeInHierarchy == true)
             {
                 AdManager.instance.BuyItem(1, true, null);
