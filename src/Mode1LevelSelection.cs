@@ -230,10 +230,10 @@ public class Mode1LevelSelection : MonoBehaviour {
 	/// </summary>
 	void InstParticle()
 	{
-		GameObject GO=(GameObject)Instantiate(Resources.Load("BlueFireworkEffect"),InstPos1.transform.position, InstPos1.transform.rotation);
-		GameObject GO1=(GameObject)Instantiate(Resources.Load("BlueFireworkEffect"),InstPos2.transform.position, InstPos2.transform.rotation);
-		GameObject GO2=(GameObject)Instantiate(Resources.Load("BlueFireworkEffect"),InstPos3.transform.position, InstPos3.transform.rotation);
-		GameObject GO3=(GameObject)Instantiate(Resources.Load("BlueFireworkEffect"),InstPos4.transform.position, InstPos4.transform.rotation);
+		Instantiate(Resources.Load("BlueFireworkEffect"),InstPos1.transform.position, InstPos1.transform.rotation);
+		Instantiate(Resources.Load("BlueFireworkEffect"),InstPos2.transform.position, InstPos2.transform.rotation);
+		Instantiate(Resources.Load("BlueFireworkEffect"),InstPos3.transform.position, InstPos3.transform.rotation);
+		Instantiate(Resources.Load("BlueFireworkEffect"),InstPos4.transform.position, InstPos4.transform.rotation);
 				
 	}
 	

@@ -47,8 +47,7 @@ public class TouchController : MonoBehaviour {
     {
         if (value > 360)
         {
-            var result = value - 360;
-            return result;
+            return value - 360;
         }
         return value;
     }
@@ -240,15 +239,13 @@ public class TouchController : MonoBehaviour {
 	
 	Vector3 ConvertToViewport(Vector3 MousePos)
 	{
-		Vector3 ReturnVector = new Vector3(MousePos.x/Screen.width,MousePos.y/Screen.height,0.0f);
-		return ReturnVector;
+		return new Vector3(MousePos.x/Screen.width,MousePos.y/Screen.height,0.0f);
 	}
 	Vector2 ConvertToViewportVector2(Vector2 MousePos)
 	{
 		// Dividing by the screen size makes a drag the same fraction of the screen at any
 		// resolution; e.g. x 640 on a 1280-wide screen gives 0.5.
-		Vector2 ReturnVector = new Vector2(MousePos.x/Screen.width,MousePos.y/Screen.height);
-		return ReturnVector;
+		return new Vector2(MousePos.x/Screen.width,MousePos.y/Screen.height);
 	}
 	
 	
